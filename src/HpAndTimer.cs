@@ -3,7 +3,8 @@ using UnityEngine;
 public class HpAndTimer : MonoBehaviour {
 	public Texture2D clockHand;
 	public GUIStyle myStyle;
-	private Rect rect1, rect2;
+	public Rect rect2;
+	private Rect rect1;
 	private float time, totalTime = 40;
 	// Update is called once per frame
 	void Update () {

@@ -4,7 +4,8 @@ public class tutClockhand : MonoBehaviour {
 
 	public Texture2D clockHand;
 	public GUIStyle myStyle;
-	private Rect rect1, rect2;
+	public Rect rect2;
+	private Rect rect1;
 	/// <summary>
 	/// Static, so every instance shares one count, which keeps its value across scene loads.
 	/// </summary>
