@@ -15,7 +15,7 @@ public class lightControl_M : MonoBehaviour {
 	void Update () {
 		blink();
 		// Removed 1.5 s after the first frame; Destroy waits until the frame ends.
-		StartCoroutine(destroyObjct());
+		StartCoroutine(destroyObject());
 	}
 	/// <summary>
 	/// Intensity steps by 1 each frame from 0 up to 8 and back down; flag true means rising.
@@ -35,7 +35,7 @@ public class lightControl_M : MonoBehaviour {
 			}
 		}
 	}
-	IEnumerator destroyObjct() {
+	IEnumerator destroyObject() {
 		yield return new WaitForSeconds(1.5f);
 		Destroy(this.gameObject);
 		

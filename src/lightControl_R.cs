@@ -18,7 +18,7 @@ public class lightControl_R : MonoBehaviour {
 		blink();
 		// The object is removed 1.5 s after the first frame, and DestroyImmediate removes it at
 		// once.
-		StartCoroutine(destroyObjct());
+		StartCoroutine(destroyObject());
 	}
 	/// <summary>
 	/// Intensity steps by 1 each frame from 0 up to 8 and back down; flag true means rising.
@@ -38,7 +38,7 @@ public class lightControl_R : MonoBehaviour {
 			}
 		}
 	}
-	IEnumerator destroyObjct() {
+	IEnumerator destroyObject() {
 		yield return new WaitForSeconds(1.5f);
 		DestroyImmediate(this.gameObject);
 		
