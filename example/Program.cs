@@ -12,10 +12,11 @@ public static class Program
 				: field.FieldType == typeof(Texture2D) ? new Texture2D(64, 64)
 				: new Rect(38, 620, 64, 64));
 		int frames = args.Length > 1 ? int.Parse(args[1]) : 1;
+		float seconds = args.Length > 2 ? float.Parse(args[2]) : 0.02f;
 		for (int n = 1; n <= frames; n++)
 		{
 			System.Console.WriteLine("Frame " + n);
-			Player.Frame(args.Length > 2 ? float.Parse(args[2]) : 0.02f, n == frames && args.Length > 4 ? new Vector2(float.Parse(args[3]), float.Parse(args[4])) : null);
+			Player.Frame(seconds, n == frames && args.Length > 4 ? new Vector2(float.Parse(args[3]), float.Parse(args[4])) : null);
 		}
 	}
 }
